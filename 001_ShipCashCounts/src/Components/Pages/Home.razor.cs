@@ -1,0 +1,8 @@
+using Microsoft.AspNetCore.Components;
+
+namespace ShipCashCounts.Components.Pages;
+
+public partial class Home
+{
+
+}

@@ -17,9 +17,9 @@ namespace ShipCashCounts.Services
         /// </summary>
         private readonly string _apiKey = "YOUR_API_KEY";
 
-        public ShipApiClient()
+        public ShipApiClient(IConfiguration configuration)
         {
-            _baseAddress = "https://www.zreports.example";
+            _baseAddress = configuration["ShipApi:BaseAddress"] ?? "https://www.zreports.example";
         }
 
         public async Task<List<ZClosure>?> GetClosuresAsync(DateTime FromDate, DateTime ToDate)

@@ -61,7 +61,7 @@ namespace ShipLibraries.Models
 
         [NotMapped]
         [JsonIgnore]
-        public decimal TaxRatePercentage { get { return TaxRate * 100; } }
+        public decimal TaxRatePercentage { get { return TaxRate; } }
 
         public decimal TaxRate { get; set; } 
         /// <summary>

@@ -63,6 +63,7 @@ public class DocumentLineTests
         var line = new DocumentLine { TaxRate = 24, NetPrice = 10m };
 
         Assert.Equal(12.40m, line.Price);
+        Assert.Equal(24m, line.TaxRatePercentage);
     }
 
     [Fact]

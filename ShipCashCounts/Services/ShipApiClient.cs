@@ -38,11 +38,10 @@ namespace ShipCashCounts.Services
                     {
                         // Case-insensitive matching lets camelCase JSON fill PascalCase
                         // properties; a JSON body of null returns null, not an empty list.
-                        var order = JsonSerializer.Deserialize<List<ZClosure>>(json, new JsonSerializerOptions
+                        return JsonSerializer.Deserialize<List<ZClosure>>(json, new JsonSerializerOptions
                         {
                             PropertyNameCaseInsensitive = true
                         });
-                        return order ?? null;
                     }
                     catch (JsonException jsonEx)
                     {
@@ -78,11 +77,10 @@ namespace ShipCashCounts.Services
                     var json = await response.Content.ReadAsStringAsync();
                     try
                     {
-                        var order = JsonSerializer.Deserialize<ZClosure>(json, new JsonSerializerOptions
+                        return JsonSerializer.Deserialize<ZClosure>(json, new JsonSerializerOptions
                         {
                             PropertyNameCaseInsensitive = true
                         });
-                        return order ?? null;
                     }
                     catch (JsonException jsonEx)
                     {
@@ -114,11 +112,10 @@ namespace ShipCashCounts.Services
                     var json = await response.Content.ReadAsStringAsync();
                     try
                     {
-                        var order = JsonSerializer.Deserialize<List<Document>>(json, new JsonSerializerOptions
+                        return JsonSerializer.Deserialize<List<Document>>(json, new JsonSerializerOptions
                         {
                             PropertyNameCaseInsensitive = true
                         });
-                        return order ?? null;
                     }
                     catch (JsonException jsonEx)
                     {

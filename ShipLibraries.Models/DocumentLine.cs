@@ -69,8 +69,7 @@ namespace ShipLibraries.Models
         /// </summary>
         public decimal NetAmount {  get
             {
-                decimal netAmount = TotalAmount / (1 + TaxRate/100);
-                return netAmount;
+                return TotalAmount / (1 + TaxRate/100);
             } }
         public decimal TaxAmount { get { return TotalAmount - NetAmount; } }
         /// <summary>
